@@ -1,5 +1,3 @@
-using System;
-
 namespace ScreenRecorderLib
 {
 	public class VideoEncoderProbeOptions
@@ -84,9 +82,7 @@ namespace ScreenRecorderLib
 			{
 				// The string comparison is ordinal and case-sensitive, so a null or differently
 				// cased Stage is treated as failure.
-				bool result = Result >= 0 && Stage == "complete";
-				GC.KeepAlive(this);
-				return result;
+				return Result >= 0 && Stage == "complete";
 			}
 		}
 		/// <summary>
